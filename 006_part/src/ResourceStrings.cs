@@ -1,0 +1,35 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Globalization;
+using System.Resources;
+[GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0"), DebuggerNonUserCode]
+internal sealed class ResourceStrings
+{
+	private static ResourceManager resourceMan;
+
+	private static CultureInfo resourceCulture;
+
+	internal ResourceStrings()
+	{
+	}
+
+	internal static ResourceManager GetResourceManager()
+	{
+		if (ReferenceEquals(ResourceStrings.resourceMan, null))
+		{
+			ResourceManager resourceManager = new ResourceManager(CallerProbe.ca(-1264701947), typeof(ResourceStrings).Assembly);
+			ResourceStrings.resourceMan = resourceManager;
+		}
+		return ResourceStrings.resourceMan;
+	}
+
+	internal static CultureInfo GetCulture()
+	{
+		return ResourceStrings.resourceCulture;
+	}
+
+	internal static void SetCulture(CultureInfo value)
+	{
+		ResourceStrings.resourceCulture = value;
+	}
+}
