@@ -75,11 +75,11 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 				bf_Sep02.Visible = false;
 
 				// Set up data class
-				InstrumentLink.ipRemoteSend = IPAddress.Parse(Utility.InstrumentSettings.interfaceIPAddress.Trim());
+				UdpSender.Address = IPAddress.Parse(Utility.InstrumentSettings.interfaceIPAddress.Trim());
 				// Switch messages go to the interface port plus 2. For example, 5000 sends to
 				// 5001+1, that is 5002.
-				InstrumentLink.portRemoteSend = Utility.InstrumentSettings.interfacePortNumber+2;
-				InstrumentLink.udpPRemSend = new IPEndPoint(InstrumentLink.ipRemoteSend, InstrumentLink.portRemoteSend);
+				UdpSender.Port = Utility.InstrumentSettings.interfacePortNumber+2;
+				UdpSender.EndPoint = new IPEndPoint(UdpSender.Address, UdpSender.Port);
 
 				// If the panel is locked then remove the pop up menu
 				if(Utility.InstrumentSettings.lockInstrument) 
@@ -94,7 +94,7 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 			Utility.ApplicationSettings.iniPathInstrument = Utility.ApplicationSettings.dataFilePath+@"\IOS\CustomButton_custom_I2.ini";
 
 			// Set up data class
-			InstrumentLink.udpPRemSend = new IPEndPoint(InstrumentLink.ipRemoteSend, InstrumentLink.portRemoteSend);
+			UdpSender.EndPoint = new IPEndPoint(UdpSender.Address, UdpSender.Port);
 		}
 
 		// Get demo state
@@ -233,43 +233,45 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 	}
 
 	/// <summary>
-	/// Reads all button options from the ini file. A missing key resets that option to its default,
-	/// except customOption and the font entries, which keep their current values.
+	/// Reads all button options from the ini file: the slot, label text, font and label colour from
+	/// the PropertyControl section that InstrumentSettingsForm writes, the rest from IniFile. A
+	/// missing key resets that option to its default, except the slot and the font entries, which
+	/// keep their current values.
 	/// </summary>
 	private void getIniData()
 	{
-		if(Utility.IniFiles.ReadInstrumentIni("IniFile","customOption")!=null) { customVariable = Convert.ToInt32(Utility.IniFiles.ReadInstrumentIni("IniFile","customOption")); }
+		if(Utility.IniFiles.ReadInstrumentIni("PropertyControl","Name")!=null) { customVariable = Convert.ToInt32(Utility.IniFiles.ReadInstrumentIni("PropertyControl","Name")); }
 		if(Utility.IniFiles.ReadInstrumentIni("IniFile","valueOn")!=null) { positionOn = Convert.ToDouble(Utility.IniFiles.ReadInstrumentIni("IniFile","valueOn")); } else { positionOn = 1; }
 		if(Utility.IniFiles.ReadInstrumentIni("IniFile","valueOff")!=null) { positionOff = Convert.ToDouble(Utility.IniFiles.ReadInstrumentIni("IniFile","valueOff")); } else { positionOff = 0; }
 
 
 		//LabelEditor
 		//labelText
-		if(Utility.IniFiles.ReadInstrumentIni("IniFile","labelText")!=null) { buttonLabel.Text = Utility.IniFiles.ReadInstrumentIni("IniFile","labelText"); } else { buttonLabel.Text = string.Empty; }
+		if(Utility.IniFiles.ReadInstrumentIni("PropertyControl","LabelText")!=null) { buttonLabel.Text = Utility.IniFiles.ReadInstrumentIni("PropertyControl","LabelText"); } else { buttonLabel.Text = string.Empty; }
 		//Fonts
-		if(Utility.IniFiles.ReadInstrumentIni("IniFile","fontName")!=null)
+		if(Utility.IniFiles.ReadInstrumentIni("PropertyControl","LabelFont")!=null)
 		{
-			string fName = Utility.IniFiles.ReadInstrumentIni("IniFile","fontName");
-			Single fSize = (Single)Convert.ToDouble(Utility.IniFiles.ReadInstrumentIni("IniFile","fontSize"));
+			string fName = Utility.IniFiles.ReadInstrumentIni("PropertyControl","LabelFont");
+			Single fSize = (Single)Convert.ToDouble(Utility.IniFiles.ReadInstrumentIni("PropertyControl","FontSize"));
 			System.Drawing.Font objFont = new System.Drawing.Font(fName, fSize);
-			if(Convert.ToBoolean(Utility.IniFiles.ReadInstrumentIni("IniFile","fontBold")) && Convert.ToBoolean(Utility.IniFiles.ReadInstrumentIni("IniFile","fontItalic")))
+			if(Convert.ToBoolean(Utility.IniFiles.ReadInstrumentIni("PropertyControl","FontBold")) && Convert.ToBoolean(Utility.IniFiles.ReadInstrumentIni("PropertyControl","FontItalic")))
 			{ 
 				objFont = new System.Drawing.Font(fName, fSize, FontStyle.Bold | FontStyle.Italic);
 			}
-			else if(Convert.ToBoolean(Utility.IniFiles.ReadInstrumentIni("IniFile","fontBold"))) 
+			else if(Convert.ToBoolean(Utility.IniFiles.ReadInstrumentIni("PropertyControl","FontBold"))) 
 			{ 
 				objFont = new System.Drawing.Font(fName, fSize, FontStyle.Bold);
 			}
-			else if(Convert.ToBoolean(Utility.IniFiles.ReadInstrumentIni("IniFile","fontItalic"))) 
+			else if(Convert.ToBoolean(Utility.IniFiles.ReadInstrumentIni("PropertyControl","FontItalic"))) 
 			{ 
 				objFont = new System.Drawing.Font(fName, fSize, FontStyle.Italic);
 			}
 			buttonLabel.Font = new FontDescriptor(objFont);
 		}//End LabelEditor
 		//LabelColour
-		if(Utility.IniFiles.ReadInstrumentIni("IniFile","fontColour")!=null)
+		if(Utility.IniFiles.ReadInstrumentIni("PropertyControl","LabelColor")!=null)
 		{
-			string fCol = Utility.IniFiles.ReadInstrumentIni("IniFile","fontColour");
+			string fCol = Utility.IniFiles.ReadInstrumentIni("PropertyControl","LabelColor");
 			buttonLabel.Fill = new SolidFill(System.Drawing.Color.FromArgb((int.Parse(fCol))));
 		}
 
@@ -608,14 +610,14 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 		// customVariable 0 with on value 1 sends "Native_GaugeSensing1=1".
 		if(TheInstrument.Value == positionOff)
 		{
-			InstrumentLink.sndUdpMsg("Native_GaugeSensing"+(customVariable+1).ToString()+"="+positionOff.ToString());
+			UdpSender.Send("Native_GaugeSensing"+(customVariable+1).ToString()+"="+positionOff.ToString());
 			// Flasher
 			flasher.Enabled = false;
 			RR.Visible = false;
 		}
 		else if(TheInstrument.Value == positionOn)
 		{
-			InstrumentLink.sndUdpMsg("Native_GaugeSensing"+(customVariable+1).ToString()+"="+positionOn.ToString());
+			UdpSender.Send("Native_GaugeSensing"+(customVariable+1).ToString()+"="+positionOn.ToString());
 			// Flasher
 			if(handInHand && playSound) 
 			{

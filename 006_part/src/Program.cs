@@ -13,6 +13,6 @@ internal static class AppLauncher
         Application.EnableVisualStyles();
         // Must run before the first window exists; Windows Forms throws otherwise.
         Application.SetCompatibleTextRenderingDefault(false);
-        Application.Run(new MainForm());
+        Application.Run(new IndicatorForm());
     }
 }

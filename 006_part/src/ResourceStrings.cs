@@ -17,7 +17,7 @@ internal sealed class ResourceStrings
 	{
 		if (ReferenceEquals(ResourceStrings.resourceMan, null))
 		{
-			ResourceManager resourceManager = new ResourceManager(CallerProbe.ca(-1264701947), typeof(ResourceStrings).Assembly);
+			ResourceManager resourceManager = new ResourceManager(ConfigStrings.cd(-1264701947), typeof(ResourceStrings).Assembly);
 			ResourceStrings.resourceMan = resourceManager;
 		}
 		return ResourceStrings.resourceMan;
