@@ -9,14 +9,14 @@
 // with the /str option, or rebuild your VS project.
 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-internal sealed class StringResources {
+internal sealed class State {
     
     private static global::System.Resources.ResourceManager resourceMan;
     
     private static global::System.Globalization.CultureInfo resourceCulture;
     
     [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
-    internal StringResources() {
+    internal State() {
     }
     
     /// <summary>
@@ -24,7 +24,7 @@ internal sealed class StringResources {
     /// </summary>
     internal static global::System.Resources.ResourceManager GetResourceManager() {
         if (object.ReferenceEquals(resourceMan, null)) {
-            global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ButtonToggleLight.Properties.Resources", typeof(StringResources).Assembly);
+            global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ButtonToggleLight.Properties.Resources", typeof(State).Assembly);
             resourceMan = temp;
         }
         return resourceMan;
@@ -43,5 +43,167 @@ internal sealed class StringResources {
     /// </summary>
     internal static void SetCulture(global::System.Globalization.CultureInfo value) {
         resourceCulture = value;
+    }
+
+    /// <summary>
+    ///   Looks up a localized string similar to Switch.
+    /// </summary>
+    internal static string TextHeadingSwitch {
+        get {
+            return GetResourceManager().GetString("TextHeadingSwitch", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to SwitchName.
+    /// </summary>
+    internal static string TextSwitchName {
+        get {
+            return GetResourceManager().GetString("TextSwitchName", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Text.
+    /// </summary>
+    internal static string TextHeadingText {
+        get {
+            return GetResourceManager().GetString("TextHeadingText", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to ButtonText.
+    /// </summary>
+    internal static string TextButtonText {
+        get {
+            return GetResourceManager().GetString("TextButtonText", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to TextColor.
+    /// </summary>
+    internal static string TextTextColor {
+        get {
+            return GetResourceManager().GetString("TextTextColor", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to ImageToggleButtonUp.
+    /// </summary>
+    internal static string TextImageToggleButtonUp {
+        get {
+            return GetResourceManager().GetString("TextImageToggleButtonUp", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to ButtonRelease.
+    /// </summary>
+    internal static string TextButtonRelease {
+        get {
+            return GetResourceManager().GetString("TextButtonRelease", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to After1Seconds.
+    /// </summary>
+    internal static string TextAfter1Seconds {
+        get {
+            return GetResourceManager().GetString("TextAfter1Seconds", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Center.
+    /// </summary>
+    internal static string TextCenter {
+        get {
+            return GetResourceManager().GetString("TextCenter", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Top.
+    /// </summary>
+    internal static string TextTop {
+        get {
+            return GetResourceManager().GetString("TextTop", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Middle.
+    /// </summary>
+    internal static string TextMiddle {
+        get {
+            return GetResourceManager().GetString("TextMiddle", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Right.
+    /// </summary>
+    internal static string TextRight {
+        get {
+            return GetResourceManager().GetString("TextRight", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Position.
+    /// </summary>
+    internal static string TextHeadingPosition {
+        get {
+            return GetResourceManager().GetString("TextHeadingPosition", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to PositionTextOnButton.
+    /// </summary>
+    internal static string TextPositionTextOnButton {
+        get {
+            return GetResourceManager().GetString("TextPositionTextOnButton", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to AutoTextOnButton.
+    /// </summary>
+    internal static string TextAutoTextOnButton {
+        get {
+            return GetResourceManager().GetString("TextAutoTextOnButton", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Color: [{0}].
+    /// </summary>
+    internal static string TextCustomColor {
+        get {
+            return GetResourceManager().GetString("TextCustomColor", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Choose the button image.
+    /// </summary>
+    internal static string TextTitle1 {
+        get {
+            return GetResourceManager().GetString("TextTitle1", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string similar to Image files (*.png;*.jpg;*.gif;*.bmp)|*.png;*.jpg;*.gif;*.bmp|All files (*.*)|*.*.
+    /// </summary>
+    internal static string TextFilter {
+        get {
+            return GetResourceManager().GetString("TextFilter", resourceCulture);
+        }
     }
 }

@@ -506,7 +506,7 @@ public sealed class SwitchIndicatorForm : Form
 
 	private void OnShowHelp( object sender, System.EventArgs e )
 	{
-		BatteryBackupSwitchControlBox instrControlBox = new BatteryBackupSwitchControlBox();
+		ConfigurationForm instrControlBox = new ConfigurationForm();
 		instrControlBox.ShowDialog();
 		instrControlBox.Dispose();
 		

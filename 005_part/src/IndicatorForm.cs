@@ -88,15 +88,15 @@ public sealed class IndicatorForm : Form
             toolStripSeparator4.Visible = false;
 
             //Translate the interface IP Address and setup the IP endpoints
-            CommandSender.ClientIPAddress = IPAddress.Parse(InstrumentSettings.interfaceIPAddress.Trim());
-            CommandSender.ClientPortNumber = InstrumentSettings.interfacePortNumber;
-            CommandSender.LocalEndpoint = new IPEndPoint(CommandSender.ClientIPAddress, CommandSender.ClientPortNumber);
+            UdpCommandSender.address = IPAddress.Parse(InstrumentSettings.interfaceIPAddress.Trim());
+            UdpCommandSender.port = InstrumentSettings.interfacePortNumber;
+            UdpCommandSender.endPoint = new IPEndPoint(UdpCommandSender.address, UdpCommandSender.port);
 
-            NotificationSender.ClientIPAddress = IPAddress.Parse(InstrumentSettings.interfaceIPAddress.Trim());
+            UdpNotifier.address = IPAddress.Parse(InstrumentSettings.interfaceIPAddress.Trim());
             // Notifications use the next port after commands, e.g. 5000 for commands and 5001 for
             // notifications.
-            NotificationSender.ClientInPortNumber = InstrumentSettings.interfacePortNumber + 1;
-            NotificationSender.LocalEndpoint = new IPEndPoint(NotificationSender.ClientIPAddress, NotificationSender.ClientInPortNumber);
+            UdpNotifier.port = InstrumentSettings.interfacePortNumber + 1;
+            UdpNotifier.endPoint = new IPEndPoint(UdpNotifier.address, UdpNotifier.port);
 
             if (InstrumentSettings.lockInstrument) indicatorWidget.ContextMenu = null;
         }
@@ -106,9 +106,9 @@ public sealed class IndicatorForm : Form
             ApplicationSettings.iniPathInstrument = ApplicationSettings.dataFilePath + ApplicationSettings.fsxDataDirectory + @"\" + ApplicationSettings.defaultIniName;
 
             // Setup the IP endpoints
-            CommandSender.LocalEndpoint = new IPEndPoint(CommandSender.ClientIPAddress, CommandSender.ClientPortNumber);
+            UdpCommandSender.endPoint = new IPEndPoint(UdpCommandSender.address, UdpCommandSender.port);
 
-            NotificationSender.LocalEndpoint = new IPEndPoint(NotificationSender.ClientIPAddress, NotificationSender.ClientInPortNumber);
+            UdpNotifier.endPoint = new IPEndPoint(UdpNotifier.address, UdpNotifier.port);
         }
 
         // Create a 10 minute disabled/shutdown timer for instrument license demo version.
@@ -428,20 +428,20 @@ public sealed class IndicatorForm : Form
                 MouseButtonDown = true;
                 // Each position is sent to both the notification and the command channel with the
                 // same ID and value.
-                NotificationSender.ClientSendString(Switches.getSliderSendID(switchID) + " " + indicatorWidget.Minimum.ToString("G"));
-                CommandSender.ClientSendString(Switches.getSliderSendID(switchID) + " " + indicatorWidget.Minimum.ToString("G"));
+                UdpNotifier.SendMessage(Switches.getSliderSendID(switchID) + " " + indicatorWidget.Minimum.ToString("G"));
+                UdpCommandSender.SendCommand(Switches.getSliderSendID(switchID) + " " + indicatorWidget.Minimum.ToString("G"));
             } else if (String.Compare(element.Name, "Flaps10") == 0) {
                 MouseButtonDown = true;
-                NotificationSender.ClientSendString(Switches.getSliderSendID(switchID) + " " + switchPos1.ToString("G"));
-                CommandSender.ClientSendString(Switches.getSliderSendID(switchID) + " " + switchPos1.ToString("G"));
+                UdpNotifier.SendMessage(Switches.getSliderSendID(switchID) + " " + switchPos1.ToString("G"));
+                UdpCommandSender.SendCommand(Switches.getSliderSendID(switchID) + " " + switchPos1.ToString("G"));
             } else if (String.Compare(element.Name, "Flaps30") == 0) {
                 MouseButtonDown = true;
-                NotificationSender.ClientSendString(Switches.getSliderSendID(switchID) + " " + switchPos2.ToString("G"));
-                CommandSender.ClientSendString(Switches.getSliderSendID(switchID) + " " + switchPos2.ToString("G"));
+                UdpNotifier.SendMessage(Switches.getSliderSendID(switchID) + " " + switchPos2.ToString("G"));
+                UdpCommandSender.SendCommand(Switches.getSliderSendID(switchID) + " " + switchPos2.ToString("G"));
             } else if (String.Compare(element.Name, "Flaps50") == 0) {
                 MouseButtonDown = true;
-                NotificationSender.ClientSendString(Switches.getSliderSendID(switchID) + " " + indicatorWidget.Maximum.ToString("G"));
-                CommandSender.ClientSendString(Switches.getSliderSendID(switchID) + " " + indicatorWidget.Maximum.ToString("G"));
+                UdpNotifier.SendMessage(Switches.getSliderSendID(switchID) + " " + indicatorWidget.Maximum.ToString("G"));
+                UdpCommandSender.SendCommand(Switches.getSliderSendID(switchID) + " " + indicatorWidget.Maximum.ToString("G"));
             }
         }
     }
@@ -494,8 +494,8 @@ public sealed class IndicatorForm : Form
     /// </summary>
     private void sliderLeft_ValueChanged(object sender, System.EventArgs e)
     {
-        NotificationSender.ClientSendString(Switches.getSliderSendID(switchID) + " " + sliderLeft.Value.ToString());
-        CommandSender.ClientSendString(Switches.getSliderSendID(switchID) + " " + sliderLeft.Value.ToString());
+        UdpNotifier.SendMessage(Switches.getSliderSendID(switchID) + " " + sliderLeft.Value.ToString());
+        UdpCommandSender.SendCommand(Switches.getSliderSendID(switchID) + " " + sliderLeft.Value.ToString());
     }
 
     private void sw_Tick(object sender, System.EventArgs e)

@@ -18,7 +18,7 @@ static class Program
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
         // Blocks on the message loop until the main form closes.
-        Application.Run(new MainForm());
+        Application.Run(new SwitchIndicatorForm());
     }
 }
 
