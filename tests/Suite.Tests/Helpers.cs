@@ -227,8 +227,9 @@ static class Suite
         MemoryMap.CustomData.openOrCreate();
         MemoryMap.CustomData.initialize();
         MemoryMap.CustomData.write();
-        foreach (string name in new[] { "BATT_BU_HTR_PWR", "FLAPS_SET", "ENG_START", "FIRE_TEST" })
-            Utility.Switches.setCurrentValues(name, 0, 0);
+        foreach (string name in Utility.Switches.getAllSwitchDataPoints().Concat(Utility.Switches.getAllSliderDataPoints())
+                     .Concat(Utility.Switches.getAllMomentaryDataPoints()).Concat(Utility.Switches.getAllMomentaryHoldDataPoints()))
+            Utility.Switches.setCurrentValues(Utility.Switches.getSliderSendID(name), 0, 0);
     }
 
     public static void SetDark(double isDark)
