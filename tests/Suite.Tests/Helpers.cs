@@ -101,8 +101,13 @@ static class Ui
 
     public static void Press(Control control, Point at, MouseButtons button = MouseButtons.Left)
     {
-        Raise(control, "OnMouseDown", new MouseEventArgs(button, 1, at.X, at.Y, 0));
+        Down(control, at, button);
         Raise(control, "OnMouseUp", new MouseEventArgs(button, 1, at.X, at.Y, 0));
+    }
+
+    public static void Down(Control control, Point at, MouseButtons button = MouseButtons.Left)
+    {
+        Raise(control, "OnMouseDown", new MouseEventArgs(button, 1, at.X, at.Y, 0));
     }
 
     public static void PressElement(IndicatorWidget widget, string element)
@@ -250,7 +255,7 @@ static class Suite
     /// <summary>Writes an ini file under the data folder; entries are section, key, value.</summary>
     public static string Ini(string relativePath, params string[] entries)
     {
-        string path = Folder + "/" + relativePath.Replace('\\', '/');
+        string path = Path.Combine(Folder, relativePath.Replace('\\', '/'));
         if (File.Exists(path))
             File.Delete(path);
         string inUse = Utility.ApplicationSettings.iniPathInstrument;
