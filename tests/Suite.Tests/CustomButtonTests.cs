@@ -154,6 +154,7 @@ public class CustomButtonTests
                     Ui.Find<TextBox>(dialog, "textBoxLabel").Text = "GEAR";
                     Ui.Find<TextBox>(dialog, "textBoxLabel").Font = new Font(FontFamily.GenericSansSerif, 9, FontStyle.Italic);
                     Ui.Find<LinkLabel>(dialog, "colorLabellink").LinkColor = Color.Yellow;
+                    Ui.Find<TextBox>(dialog, "textBoxFilePath").Text = "gear.log";
                     Ui.Find<Button>(dialog, "btn_OK").PerformClick();
                 });
                 Ui.Menu(form, "bI_Choose_Scn").PerformClick();
@@ -170,6 +171,7 @@ public class CustomButtonTests
                 {
                     Assert.Equal(11, Ui.Find<ComboBox>(dialog, "ColorMappings").SelectedIndex);
                     Assert.Equal("GEAR", Ui.Find<TextBox>(dialog, "textBoxLabel").Text);
+                    Assert.Equal("gear.log", Ui.Find<TextBox>(dialog, "textBoxFilePath").Text);
                     Ui.Find<Button>(dialog, "btn_Cancel").PerformClick();
                 });
                 Ui.Menu(form, "bI_Choose_Scn").PerformClick();
@@ -222,5 +224,31 @@ public class CustomButtonTests
             Assert.True(Ui.Menu(form, "bb_Togle_AOT").Checked);
             Assert.False(Ui.Widget(form).Instrument.GetObject("GroupBezel").Visible);
         });
+    }
+
+    [Fact]
+    public void IniOptionsSetTheCustomSliderLampColourAndOnOffValues()
+    {
+        using (Listener listener = new Listener())
+            Ui.Run(() =>
+            {
+                string panel = Suite.Panel(listener.Port - 2);
+                InstrumentSettings.valueReadInterval = 60000;
+                Suite.Ini(@"IOS\" + panel + "_I1.ini", "IniFile", "sliderPos", "Custom 3", "IniFile", "rrFlash", "Custom 4",
+                          "IniFile", "valueOn", "2", "IniFile", "senseColour", "True");
+                var widget = Ui.Widget(Ui.Show(new IndicatorForm()));
+                Element lamp = widget.Instrument.GetObject("rrFlash");
+
+                Assert.Equal(3, ((Slider)widget.Instrument.GetObject("GaugeContainer1")).Value);
+                Assert.Equal(Color.Lime.ToArgb(), Ui.Get<Color>(lamp.Fill, "centre").ToArgb());
+                Ui.PressElement(widget, "rr1");
+                Assert.Null(listener.Next(300));
+                Assert.False(lamp.Visible);
+                widget.Value = 2;
+                Assert.Equal("Native_GaugeSensing1=2", listener.Next());
+                Assert.True(lamp.Visible);
+                widget.Value = 0;
+                Assert.Equal("Native_GaugeSensing1=0", listener.Next());
+            });
     }
 }

@@ -195,4 +195,29 @@ public class SwitchToggleMomentaryTests
             Assert.False(Ui.Widget(form).Instrument.GetObject("DarkBackup").Visible);
         });
     }
+
+    [Fact]
+    public void IniTextsAndColourSetTheLabelsAndDefaultsComeBackWhenRemoved()
+    {
+        Ui.Run(() =>
+        {
+            string panel = Suite.Panel(50201);
+            InstrumentSettings.valueReadInterval = 60000;
+            Suite.Ini("WAVES_Inst_Data_" + panel + "_1.ini", "Text", "Subsystem", "MAIN", "Text", "Subsystem_Sub", "BUS",
+                      "Text", "Font_Color", Color.Red.ToArgb().ToString());
+            SwitchIndicatorForm form = Ui.Show(new SwitchIndicatorForm());
+            var widget = Ui.Widget(form);
+            Label title = (Label)widget.Instrument.GetObject("Text1"), sub = (Label)widget.Instrument.GetObject("Text2"),
+                  subSub = (Label)widget.Instrument.GetObject("Text3");
+
+            Assert.Equal(new[] { "PWR SWITCH", "MAIN", "BUS" }, new[] { title.Text, sub.Text, subSub.Text });
+            Assert.Equal(Color.Red.ToArgb(), Ui.Get<Color>(subSub.Fill, "color").ToArgb());
+            Assert.Equal(PerpetuumSoft.Framework.Drawing.FontStyleMode.On, title.Font.Bold);
+
+            IniFiles.WriteInstrumentIni("Text", null, null);
+            Ui.OnDialog<ConfigurationForm>(dialog => Ui.Find<Button>(dialog, "okButton").PerformClick());
+            Ui.Menu(form, "toolStripMenuItemHelp").PerformClick();
+            Assert.Equal(new[] { "PWR SWITCH", "BACKUP", "BATTERY" }, new[] { title.Text, sub.Text, subSub.Text });
+        });
+    }
 }
