@@ -40,10 +40,7 @@ namespace Utility
             {
                 if (start < 0)
                     return;
-                int end = start + 1;
-                while (end < lines.Count && !isSection(lines[end]))
-                    end++;
-                lines.RemoveRange(start, end - start);
+                lines.RemoveRange(start, sectionEnd(lines, start) - start);
             }
             else
             {
@@ -66,9 +63,7 @@ namespace Utility
                 }
                 else
                 {
-                    int end = start + 1;
-                    while (end < lines.Count && !isSection(lines[end]))
-                        end++;
+                    int end = sectionEnd(lines, start);
                     // New keys go after the section's last entry, before any blank lines.
                     while (end > start + 1 && lines[end - 1].Trim().Length == 0)
                         end--;
@@ -107,6 +102,15 @@ namespace Utility
                     return i;
             }
             return -1;
+        }
+
+        /// <summary>The line after the last line of the section that starts at sectionLine.</summary>
+        private static int sectionEnd(List<string> lines, int sectionLine)
+        {
+            int end = sectionLine + 1;
+            while (end < lines.Count && !isSection(lines[end]))
+                end++;
+            return end;
         }
 
         private static int findKey(List<string> lines, int sectionLine, string key)

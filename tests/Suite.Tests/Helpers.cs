@@ -189,11 +189,6 @@ sealed class Listener : IDisposable
         return message;
     }
 
-    public void Drain()
-    {
-        while (Next(200) != null) { }
-    }
-
     public void Dispose()
     {
         client.Close();
