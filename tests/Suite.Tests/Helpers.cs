@@ -268,8 +268,7 @@ static class Suite
         {
             UseShellExecute = false,
             RedirectStandardOutput = true,
-            RedirectStandardError = true,
-            RedirectStandardInput = true
+            RedirectStandardError = true
         };
         start.EnvironmentVariables["MONO_IOMAP"] = "all";
         return Process.Start(start);
