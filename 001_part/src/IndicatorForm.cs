@@ -480,15 +480,14 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
  		}
 		else
 		{
-			// The widget toggles strictly between 0 and 1, whatever positionOn and positionOff
-			// hold.
-			if (TheInstrument.Value == 0)
+			// The widget toggles between positionOff and positionOn.
+			if (TheInstrument.Value == positionOff)
 			{
-				TheInstrument.Value = 1;
+				TheInstrument.Value = positionOn;
 			}
 			else
 			{
-				TheInstrument.Value = 0;
+				TheInstrument.Value = positionOff;
 			}
 			// Blocks the poll from overwriting the slider until the mouse is released in
 			// restoreClicked.
@@ -786,15 +785,15 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 			// click is not undone mid-press.
 			if(!buttonPressed)
 			{
-				// The displayed state follows shared memory: shown on with memory off goes to 0,
-				// and shown off with memory on goes to 1.
+				// The displayed state follows shared memory: shown on with memory off goes to
+				// positionOff, and shown off with memory on goes to positionOn.
 				if(Slider.Value == positionOn && getCustomArray1())
 				{
-					Slider.Value = 0;
+					Slider.Value = positionOff;
 				}
 				else if(Slider.Value == positionOff && getCustomArray2())
 				{
-					Slider.Value = 1;
+					Slider.Value = positionOn;
 				}
 			}
 			// Day**Night

@@ -100,7 +100,7 @@ public class CustomButtonTests
             Ui.Run(() =>
             {
                 string panel = Suite.Panel(listener.Port - 2, lighting: "MANUAL");
-                Suite.Ini(@"IOS\" + panel + "_I1.ini", "PropertyControl", "Name", "9");
+                Suite.Ini(@"IOS\" + panel + "_I1.ini", "PropertyControl", "Name", "9", "IniFile", "valueOn", "2");
                 IndicatorForm form = Ui.Show(new IndicatorForm());
                 var widget = Ui.Widget(form);
                 Element day = widget.Instrument.GetObject("DayGroup"), night = widget.Instrument.GetObject("NightGroup");
@@ -108,9 +108,9 @@ public class CustomButtonTests
                 Suite.SetCustom(9, 1);
                 Ui.Wait(300);
                 Assert.Equal(0, widget.Value);
-                Suite.SetCustom(10, 1);
-                Assert.True(Ui.Until(() => widget.Value == 1));
-                Assert.Equal("Native_GaugeSensing10=1", listener.Next());
+                Suite.SetCustom(10, 2);
+                Assert.True(Ui.Until(() => widget.Value == 2));
+                Assert.Equal("Native_GaugeSensing10=2", listener.Next());
                 Suite.SetCustom(10, 0);
                 Assert.True(Ui.Until(() => widget.Value == 0));
 
@@ -242,12 +242,9 @@ public class CustomButtonTests
                 Assert.Equal(3, ((Slider)widget.Instrument.GetObject("GaugeContainer1")).Value);
                 Assert.Equal(Color.Lime.ToArgb(), Ui.Get<Color>(lamp.Fill, "centre").ToArgb());
                 Ui.PressElement(widget, "rr1");
-                Assert.Null(listener.Next(300));
-                Assert.False(lamp.Visible);
-                widget.Value = 2;
                 Assert.Equal("Native_GaugeSensing1=2", listener.Next());
                 Assert.True(lamp.Visible);
-                widget.Value = 0;
+                Ui.PressElement(widget, "rr1");
                 Assert.Equal("Native_GaugeSensing1=0", listener.Next());
             });
     }
