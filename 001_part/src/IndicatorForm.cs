@@ -377,14 +377,17 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 		// Each tick inverts the lamp, so one full on/off blink takes 666 ms.
 		flasher.Interval = 333;//0.33s
 		flasher.AutoReset = true;
+		// Ticks run on the UI thread, and the timer is disposed with the form.
+		flasher.SynchronizingObject = this;
+		components.Add(flasher);
 		flasher.Elapsed += new System.Timers.ElapsedEventHandler(flasher_Tick);
 	}
 
 	// Log file flash timer
 	void flasher_Tick(object sender, System.Timers.ElapsedEventArgs e)
 	{
-		// System.Timers.Timer raises Elapsed on a thread-pool thread, not the UI thread.
-		RR.Visible = !RR.Visible;
+		// A tick queued before the flasher was switched off leaves the lamp as it is.
+		if(flasher.Enabled) { RR.Visible = !RR.Visible; }
 	}
 	
 	// Get value of display bezel

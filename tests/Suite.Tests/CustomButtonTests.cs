@@ -83,13 +83,18 @@ public class CustomButtonTests
                 form.Close();
 
                 Suite.Ini(@"IOS\" + panel + "_I1.ini", "PropertyControl", "Name", "2", "IniFile", "senseColour", "True", "IniFile", "senseFlash", "True");
-                widget = Ui.Widget(Ui.Show(new IndicatorForm()));
+                form = Ui.Show(new IndicatorForm());
+                widget = Ui.Widget(form);
                 lamp = widget.Instrument.GetObject("rrFlash");
                 Ui.PressElement(widget, "swintOff");
                 Assert.True(Ui.Until(() => !lamp.Visible) && Ui.Until(() => lamp.Visible));
                 Ui.PressElement(widget, "swintOff");
                 Ui.Wait(400);
                 Assert.False(lamp.Visible);
+                Ui.PressElement(widget, "swintOff");
+                form.Close();
+                bool shown = lamp.Visible;
+                Assert.False(Ui.Until(() => lamp.Visible != shown, 800));
             });
     }
 
