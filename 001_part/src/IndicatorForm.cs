@@ -218,7 +218,7 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				locked_AOT = false;
+				locked_AOT = Utility.InstrumentSettings.lockInstrument;
 			}
 			bb_Togle_AOT.Checked = locked_AOT;
 

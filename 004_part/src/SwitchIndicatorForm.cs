@@ -209,7 +209,7 @@ public sealed class SwitchIndicatorForm : Form
 			if ( IniFiles.ReadInstrumentIni( "Instrument_Window_Location", "Lock" ) != null )
 				lockInstrument = (bool.Parse( IniFiles.ReadInstrumentIni( "Instrument_Window_Location", "Lock" ) ) || Utility.InstrumentSettings.lockInstrument);
 			else
-				lockInstrument = false;
+				lockInstrument = Utility.InstrumentSettings.lockInstrument;
 			
 			toolStripMenuItemLockPosition.Checked = lockInstrument;
 
@@ -311,9 +311,9 @@ public sealed class SwitchIndicatorForm : Form
 		labelSwitchTitle = instrumentWidget.Instrument.GetObject( "Text1" ) as Label;
 		labelSwitchSub = instrumentWidget.Instrument.GetObject( "Text2" ) as Label;
 		labelSwitchSubSub = instrumentWidget.Instrument.GetObject( "Text3" ) as Label;
-		groupOn = instrumentWidget.Instrument.GetObject( "DarkBackup" ) as Group;
+		groupOn = instrumentWidget.Instrument.GetObject( "Switch_On" ) as Group;
 		groupIsDarkOp = instrumentWidget.Instrument.GetObject( "DarkBackupOp" ) as Group;
-		groupIsDark = instrumentWidget.Instrument.GetObject( "Switch_On" ) as Group;
+		groupIsDark = instrumentWidget.Instrument.GetObject( "DarkBackup" ) as Group;
 
 		// Both night overlays start hidden until the first memory read decides.
 		groupIsDark.Visible = false;

@@ -284,7 +284,7 @@ public sealed class IndicatorForm : Form
             if (IniFiles.ReadInstrumentIni(ApplicationSettings.instrumentSection, ApplicationSettings.lockInstrumentKey) != null)
                 locked = (bool.Parse(IniFiles.ReadInstrumentIni(ApplicationSettings.instrumentSection, ApplicationSettings.lockInstrumentKey)) || InstrumentSettings.lockInstrument); 
             else
-                locked = false;
+                locked = InstrumentSettings.lockInstrument;
             lockPositionMenuItem.Checked = locked;
 
             if (IniFiles.ReadInstrumentIni(ApplicationSettings.instrumentSection, ApplicationSettings.zoomScaleKey) != null)

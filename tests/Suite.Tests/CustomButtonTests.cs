@@ -228,6 +228,13 @@ public class CustomButtonTests
             Assert.Equal(new Size(79, 97), form.Size);
             Assert.True(Ui.Menu(form, "bb_Togle_AOT").Checked);
             Assert.False(Ui.Widget(form).Instrument.GetObject("GroupBezel").Visible);
+
+            form.Close();
+            IniFiles.WriteInstrumentIni("PanelSetup", "visible", null);
+            InstrumentSettings.lockInstrument = true;
+            form = Ui.Show(new IndicatorForm());
+            Ui.Wheel(Ui.Widget(form), 120);
+            Assert.Equal(new Size(79, 97), form.Size);
         });
     }
 

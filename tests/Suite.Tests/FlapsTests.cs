@@ -209,6 +209,13 @@ public class FlapsTests
             Assert.Equal(new Size(127, 179), form.Size);
             Assert.True(Ui.Menu(form, "lockPositionMenuItem").Checked);
             Assert.False(Ui.Widget(form).Instrument.GetObject("BackLights").Visible);
+
+            form.Close();
+            IniFiles.WriteInstrumentIni("Instrument", "Lock", null);
+            InstrumentSettings.lockInstrument = true;
+            form = Ui.Show(new IndicatorForm());
+            Ui.Wheel(Ui.Widget(form), 120);
+            Assert.Equal(new Size(127, 179), form.Size);
         });
     }
 }

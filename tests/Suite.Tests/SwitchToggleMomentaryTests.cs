@@ -75,12 +75,13 @@ public class SwitchToggleMomentaryTests
         {
             Suite.Panel(50201, lighting: "light");
             var widget = Ui.Widget(Ui.Show(new SwitchIndicatorForm()));
-            Element night = widget.Instrument.GetObject("Switch_On"), nightOp = widget.Instrument.GetObject("DarkBackupOp");
+            Element night = widget.Instrument.GetObject("DarkBackup"), nightOp = widget.Instrument.GetObject("DarkBackupOp");
 
             Assert.True(Ui.Until(() => widget.Value == 1));
             Switches.setCurrentValues("BATT_BU_HTR_PWR", 1, 1);
             Assert.True(Ui.Until(() => widget.Value == 2));
 
+            Assert.False(night.Visible);
             Suite.SetDark(1);
             Assert.True(Ui.Until(() => night.Visible));
             Assert.False(nightOp.Visible);
@@ -157,7 +158,7 @@ public class SwitchToggleMomentaryTests
             InstrumentSettings.valueReadInterval = 60000;
             SwitchIndicatorForm form = Ui.Show(new SwitchIndicatorForm());
             var widget = Ui.Widget(form);
-            Element bezel = widget.Instrument.GetObject("DarkBackup");
+            Element bezel = widget.Instrument.GetObject("Switch_On");
 
             Ui.Key(widget, Keys.Add);
             Ui.Wheel(widget, 4 * 120);
@@ -192,7 +193,14 @@ public class SwitchToggleMomentaryTests
             Assert.Equal(new Point(30, 40), form.Location);
             Assert.Equal(new Size(183, 113), form.Size);
             Assert.True(Ui.Menu(form, "toolStripMenuItemLockPosition").Checked);
-            Assert.False(Ui.Widget(form).Instrument.GetObject("DarkBackup").Visible);
+            Assert.False(Ui.Widget(form).Instrument.GetObject("Switch_On").Visible);
+
+            form.Close();
+            IniFiles.WriteInstrumentIni("Instrument_Window_Location", "Lock", null);
+            InstrumentSettings.lockInstrument = true;
+            form = Ui.Show(new SwitchIndicatorForm());
+            Ui.Wheel(Ui.Widget(form), 120);
+            Assert.Equal(new Size(183, 113), form.Size);
         });
     }
 
