@@ -411,7 +411,7 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 		else
 		{
 			groupBZL.Visible = Utility.InstrumentSettings.showBezel;
-			if(groupBZL.Visible)
+			if(!groupBZL.Visible)
 			{
 				bc_Toggle_Bezel.Text = "SHOW Bezel";
 			}
@@ -545,11 +545,11 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 	private void toggleBezel(object sender, System.EventArgs e)
 	{
 		//'Bezel Ini
-		if (bc_Toggle_Bezel.Checked && bc_Toggle_Bezel.Text == "SHOW Bezel")
+		if (bc_Toggle_Bezel.Checked && bc_Toggle_Bezel.Text == "HIDE Bezel")
 		{
 			Utility.IniFiles.WriteInstrumentIni("Bezel", "Show", false.ToString());
 		}
-		else if (bc_Toggle_Bezel.Checked && bc_Toggle_Bezel.Text == "HIDE Bezel")
+		else if (bc_Toggle_Bezel.Checked && bc_Toggle_Bezel.Text == "SHOW Bezel")
 		{
 			Utility.IniFiles.WriteInstrumentIni("Bezel", "Show", true.ToString());
 		}

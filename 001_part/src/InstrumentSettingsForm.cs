@@ -153,14 +153,17 @@ public sealed class InstrumentSettingsForm : System.Windows.Forms.Form
 			if( Convert.ToBoolean(IniFiles.ReadInstrumentIni("PropertyControl","FontBold")) == true &&
 				Convert.ToBoolean(IniFiles.ReadInstrumentIni("PropertyControl","FontItalic")) == true )
 			{
+				_fnt.Dispose();
 				_fnt = new Font(fontString, fontSize, FontStyle.Bold | FontStyle.Italic);
 			}
 			else if(Convert.ToBoolean(IniFiles.ReadInstrumentIni("PropertyControl","FontBold")) == true)
 			{
+				_fnt.Dispose();
 				_fnt = new Font(fontString, fontSize, FontStyle.Bold);
 			}
 			else if(Convert.ToBoolean(IniFiles.ReadInstrumentIni("PropertyControl","FontItalic")) == true)
 			{
+				_fnt.Dispose();
 				_fnt = new Font(fontString, fontSize, FontStyle.Italic);
 			}
 
@@ -293,6 +296,7 @@ public sealed class InstrumentSettingsForm : System.Windows.Forms.Form
 		{
 			this.textBoxImage.Text = _browser.FileName;
 		}
+		_browser.Dispose();
 	}
 	
 	void FontButtonClick(object sender, EventArgs e)

@@ -202,6 +202,7 @@ public sealed class SettingsForm
         };
         if (file.ShowDialog() == global::System.Windows.Forms.DialogResult.OK)
             textBoxUpFile.Text = file.FileName;
+        file.Dispose();
     }
 
     // Window forms designer support

@@ -181,7 +181,7 @@ public sealed class SettingsForm : Form
         this.lnk_StrokeColor.Size = new System.Drawing.Size(35, 13);
         this.lnk_StrokeColor.TabIndex = 8;
         this.lnk_StrokeColor.TabStop = true;
-        this.lnk_StrokeColor.Text = "Black";
+        this.lnk_StrokeColor.Text = "White";
         this.lnk_StrokeColor.VisitedLinkColor = System.Drawing.Color.White;
         this.lnk_StrokeColor.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnk_StrokeColor_LinkClicked);
         // 

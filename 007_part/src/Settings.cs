@@ -394,7 +394,6 @@ public sealed partial class ConfigurationForm : System.Windows.Forms.Form
     /// </summary>
     private void btnChooseFile2_Click(object sender, EventArgs e)
     {
-        // This dialog is not disposed after use.
         OpenFileDialog openFileDialog1 = new OpenFileDialog();
         openFileDialog1.Title = "Select an Engineering Unit(s) Overlay";
         openFileDialog1.Filter = "Semicolon Delimited CSV Formatted Text Files (*.txt)|*.txt|All Files (*.*)|*.*";
@@ -405,6 +404,7 @@ public sealed partial class ConfigurationForm : System.Windows.Forms.Form
         {
             textBoxEngineeringUnitsOverlay.Text = openFileDialog1.FileName;
         }
+        openFileDialog1.Dispose();
 
     }
 
