@@ -126,8 +126,7 @@ namespace PerpetuumSoft.Instrumentation.Windows.Forms
         }
 
         /// <summary>
-        /// Follows the model: a slider change becomes the widget's Value, and any change redraws,
-        /// also when it comes from a timer thread.
+        /// Follows the model: a slider change becomes the widget's Value, and any change redraws.
         /// </summary>
         private void OnElementChanged(Element element)
         {
@@ -138,13 +137,7 @@ namespace PerpetuumSoft.Instrumentation.Windows.Forms
             }
             if (!IsHandleCreated || IsDisposed)
                 return;
-            if (InvokeRequired)
-            {
-                try { BeginInvoke((MethodInvoker)Invalidate); }
-                catch (InvalidOperationException) { }
-            }
-            else
-                Invalidate();
+            Invalidate();
         }
     }
 }
