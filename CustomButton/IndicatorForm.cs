@@ -19,23 +19,23 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 	// Private Variables 
 	private int customVariable;
 	/// <summary>
-	/// recalled is the current zoom factor, where 1 is the 80x98 base size. positionOn and
-	/// positionOff are the values that count as on and off.
+	/// zoomFactor is the current zoom, where 1 is the 80x98 base size. positionOn and positionOff
+	/// are the values that count as on and off.
 	/// </summary>
-	private double recalled = 1, positionOn = 1;
+	private double zoomFactor = 1, positionOn = 1;
 	private double positionOff = 0;
 	private bool locked_AOT = false;
 	private bool buttonPressed = false;
-	private bool handInHand = false;
-	private PerpetuumSoft.Instrumentation.Model.Slider Slider;
+	private bool senseColour = false;
+	private PerpetuumSoft.Instrumentation.Model.Slider buttonSlider;
 	private PerpetuumSoft.Instrumentation.Model.Slider customSlider;
-	private PerpetuumSoft.Instrumentation.Model.RoundedRectangle RR;
+	private PerpetuumSoft.Instrumentation.Model.RoundedRectangle lamp;
 	private PerpetuumSoft.Instrumentation.Model.Label buttonLabel;
 	private PerpetuumSoft.Instrumentation.Model.Group groupBZL;
 	private PerpetuumSoft.Instrumentation.Model.Group groupDay;
 	private PerpetuumSoft.Instrumentation.Model.Group groupNite;
 	private SoundPlayer logFileSound;
-	private bool playSound = false;
+	private bool senseFlash = false;
 	private bool soundLoaded = false;
 	private System.Timers.Timer flasher;
 	private string soundFile = string.Empty;
@@ -109,7 +109,7 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 		}
 		
 		// The wheel handler is hooked here because the designer code does not wire it.
-		this.TheInstrument.MouseWheel += new MouseEventHandler(TheInstrument_MouseWheel);;
+		this.TheInstrument.MouseWheel += new MouseEventHandler(TheInstrument_MouseWheel);
 	}
 	
 	private void rating_Tick(object sender, EventArgs e)
@@ -141,9 +141,9 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 				// One standard wheel notch of 120 gives 120/1000/16 = 0.0075, the same step the +
 				// and - keys use. A downward notch gives -0.0075.
 				zoomScale = ((zoomScale / 1000) / 16);
-				this.recalled = this.recalled + zoomScale;
+				this.zoomFactor = this.zoomFactor + zoomScale;
 				// Every zoom change is written to the ini file at once through windowState.
-				scaleInstrument(recalled);
+				scaleInstrument(zoomFactor);
 				windowState();
 			}
 		}
@@ -161,8 +161,8 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 			{
 				zoomScale = -0.0075d;
 			}
-			this.recalled = this.recalled + zoomScale;
-			scaleInstrument(recalled);
+			this.zoomFactor = this.zoomFactor + zoomScale;
+			scaleInstrument(zoomFactor);
 			windowState();
 		}
 
@@ -181,7 +181,7 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 		Utility.IniFiles.WriteInstrumentIni("PanelSetup","xPos",xPos.ToString());
 		Utility.IniFiles.WriteInstrumentIni("PanelSetup","yPos",yPos.ToString());
 		Utility.IniFiles.WriteInstrumentIni("PanelSetup","visible",bb_Togle_AOT.Checked.ToString());
-		Utility.IniFiles.WriteInstrumentIni("ScaleFactor","scaleFactor",recalled.ToString());
+		Utility.IniFiles.WriteInstrumentIni("ScaleFactor","scaleFactor",zoomFactor.ToString());
 	}
 
 	// Get stored values
@@ -225,11 +225,11 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 			// Set Scale
 			if(Utility.IniFiles.ReadInstrumentIni("ScaleFactor","scaleFactor")!=null)
 			{
-				recalled = double.Parse(Utility.IniFiles.ReadInstrumentIni("ScaleFactor","scaleFactor"));
+				zoomFactor = double.Parse(Utility.IniFiles.ReadInstrumentIni("ScaleFactor","scaleFactor"));
 			}
 		}
 		// Scale
-		scaleInstrument(recalled);
+		scaleInstrument(zoomFactor);
 	}
 
 	/// <summary>
@@ -272,7 +272,7 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 		if(Utility.IniFiles.ReadInstrumentIni("PropertyControl","LabelColor")!=null)
 		{
 			string fCol = Utility.IniFiles.ReadInstrumentIni("PropertyControl","LabelColor");
-			buttonLabel.Fill = new SolidFill(System.Drawing.Color.FromArgb((int.Parse(fCol))));
+			buttonLabel.Fill = new SolidFill(System.Drawing.Color.FromArgb(int.Parse(fCol)));
 		}
 
 		//SliderEditor
@@ -302,7 +302,7 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 			else if(iniCol == @"Custom 3") { theFill = new SphericalFill( Color.Goldenrod, Color.Yellow, 0 ); }
 			else if(iniCol == @"Custom 4") { theFill = new SphericalFill( Color.DarkGreen, Color.Lime, 0 ); }
 
-            RR.Fill = theFill;
+            lamp.Fill = theFill;
 		}
 
 		//LogFileSense
@@ -310,19 +310,19 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 		{
 			// senseColour turns on the lamp when the button is on. senseFlash on top of that makes
 			// it blink.
-			handInHand = Convert.ToBoolean(Utility.IniFiles.ReadInstrumentIni("IniFile","senseColour"));
+			senseColour = Convert.ToBoolean(Utility.IniFiles.ReadInstrumentIni("IniFile","senseColour"));
 		}
 		else
 		{
-	 		handInHand = false;
+	 		senseColour = false;
 		}
 		if(Utility.IniFiles.ReadInstrumentIni("IniFile","senseFlash")!=null)
 		{
-			playSound = Convert.ToBoolean(Utility.IniFiles.ReadInstrumentIni("IniFile","senseFlash"));
+			senseFlash = Convert.ToBoolean(Utility.IniFiles.ReadInstrumentIni("IniFile","senseFlash"));
 		}
 		else
 		{
-	 		playSound = false;
+	 		senseFlash = false;
 		}
 
 		soundFile = string.Empty;
@@ -353,9 +353,9 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 	private void instrumentPMB_Load(object sender, System.EventArgs e)
 	{
 		// Set Panel elements
-		Slider = this.TheInstrument.Instrument.GetObject("btnSlider") as PerpetuumSoft.Instrumentation.Model.Slider;
+		buttonSlider = this.TheInstrument.Instrument.GetObject("btnSlider") as PerpetuumSoft.Instrumentation.Model.Slider;
 		customSlider = this.TheInstrument.Instrument.GetObject("GaugeContainer1") as PerpetuumSoft.Instrumentation.Model.Slider;
-		RR = this.TheInstrument.Instrument.GetObject("rrFlash") as PerpetuumSoft.Instrumentation.Model.RoundedRectangle;
+		lamp = this.TheInstrument.Instrument.GetObject("rrFlash") as PerpetuumSoft.Instrumentation.Model.RoundedRectangle;
 		buttonLabel = this.TheInstrument.Instrument.GetObject("lblCustomBtn") as PerpetuumSoft.Instrumentation.Model.Label;
 		groupBZL = this.TheInstrument.Instrument.GetObject("GroupBezel") as PerpetuumSoft.Instrumentation.Model.Group;
 		groupDay = this.TheInstrument.Instrument.GetObject("DayGroup") as PerpetuumSoft.Instrumentation.Model.Group;
@@ -387,7 +387,7 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 	void flasher_Tick(object sender, System.Timers.ElapsedEventArgs e)
 	{
 		// A tick queued before the flasher was switched off leaves the lamp as it is.
-		if(flasher.Enabled) { RR.Visible = !RR.Visible; }
+		if(flasher.Enabled) { lamp.Visible = !lamp.Visible; }
 	}
 	
 	// Get value of display bezel
@@ -524,8 +524,8 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 	private void restoreSize(object sender, System.EventArgs e)
 	{
 		// The reset size is not written to the ini file until the next windowState call.
-		recalled = 1.0d;
-		scaleInstrument(recalled);
+		zoomFactor = 1.0d;
+		scaleInstrument(zoomFactor);
 	}
 	
 	// Disable easC menu item when AOT
@@ -615,21 +615,21 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 			UdpSender.Send("Native_GaugeSensing"+(customVariable+1).ToString()+"="+positionOff.ToString());
 			// Flasher
 			flasher.Enabled = false;
-			RR.Visible = false;
+			lamp.Visible = false;
 		}
 		else if(TheInstrument.Value == positionOn)
 		{
 			UdpSender.Send("Native_GaugeSensing"+(customVariable+1).ToString()+"="+positionOn.ToString());
 			// Flasher
-			if(handInHand && playSound) 
+			if(senseColour && senseFlash) 
 			{
-				RR.Visible = true;
+				lamp.Visible = true;
 				flasher.Enabled = true;
 				return;
 			}
-			else if(handInHand) 
+			else if(senseColour) 
 			{ 
-				RR.Visible = true; 
+				lamp.Visible = true; 
 				return;
 			}
 		}
@@ -639,7 +639,7 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 	/// True when the selected custom slot equals positionOff. customVariable 0..59 maps to
 	/// Custom1..Custom60. Any other value returns false.
 	/// </summary>
-	private bool getCustomArray1()
+	private bool customValueIsOff()
 	{
 		MemoryMap.CustomData.read();
 		bool result = false;
@@ -708,12 +708,12 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 	}
 
 	/// <summary>
-	/// Same mapping as getCustomArray1, but compares against positionOn.
+	/// Same mapping as customValueIsOff, but compares against positionOn.
 	/// </summary>
-	private bool getCustomArray2()
+	private bool customValueIsOn()
 	{
 		MemoryMap.CustomData.read();
-		bool result = false;;
+		bool result = false;
 		if(customVariable == 0) { result = (MemoryMap.CustomData.data.Custom1 == positionOn); }
 		else if(customVariable == 1) { result = (MemoryMap.CustomData.data.Custom2 == positionOn); }
 		else if(customVariable == 2) { result = (MemoryMap.CustomData.data.Custom3 == positionOn); }
@@ -790,13 +790,13 @@ public sealed class IndicatorForm : System.Windows.Forms.Form
 			{
 				// The displayed state follows shared memory: shown on with memory off goes to
 				// positionOff, and shown off with memory on goes to positionOn.
-				if(Slider.Value == positionOn && getCustomArray1())
+				if(buttonSlider.Value == positionOn && customValueIsOff())
 				{
-					Slider.Value = positionOff;
+					buttonSlider.Value = positionOff;
 				}
-				else if(Slider.Value == positionOff && getCustomArray2())
+				else if(buttonSlider.Value == positionOff && customValueIsOn())
 				{
-					Slider.Value = positionOn;
+					buttonSlider.Value = positionOn;
 				}
 			}
 			// Day**Night

@@ -250,13 +250,13 @@ public sealed class InstrumentSettingsForm : System.Windows.Forms.Form
 	/// throw. The same colour is applied to all three link states, so the link keeps one colour
 	/// whether it is idle, pressed or visited.
 	/// </summary>
-	void colorLabellink_set(LinkLabel sender, string _color)
+	void colorLabellink_set(LinkLabel linkLabel, string _color)
 {
 		System.Drawing.Color qc = System.Drawing.Color.FromArgb(int.Parse(_color));
-		((LinkLabel)sender).Text = string.Format("Color: [{0}]", qc.Name);
-		((LinkLabel)sender).VisitedLinkColor = qc;
-		((LinkLabel)sender).ActiveLinkColor = qc;
-		((LinkLabel)sender).LinkColor = qc;
+		linkLabel.Text = string.Format("Color: [{0}]", qc.Name);
+		linkLabel.VisitedLinkColor = qc;
+		linkLabel.ActiveLinkColor = qc;
+		linkLabel.LinkColor = qc;
 	}
 
 	void colorLabellinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -269,10 +269,8 @@ public sealed class InstrumentSettingsForm : System.Windows.Forms.Form
 		colorDialog1.AnyColor = true;
 		colorDialog1.SolidColorOnly = false;
 
-		// Show the color dialog.
-		DialogResult result = colorDialog1.ShowDialog();
-		// See if user pressed ok.
-		if (result == DialogResult.OK)
+		// Show the color dialog and see if user pressed ok.
+		if (colorDialog1.ShowDialog() == DialogResult.OK)
 		{
 			// Set the new color value.
 			System.Drawing.Color _qc = colorDialog1.Color;
@@ -283,7 +281,7 @@ public sealed class InstrumentSettingsForm : System.Windows.Forms.Form
 		}
 	}
 
-	void Button1Click(object sender, System.EventArgs e)
+	void BrowseButtonClick(object sender, System.EventArgs e)
 	{
 		OpenFileDialog _browser = new OpenFileDialog( );
 
@@ -564,7 +562,7 @@ public sealed class InstrumentSettingsForm : System.Windows.Forms.Form
         btnBrowse.TabIndex = 9;
         btnBrowse.Text = "...";
         btnBrowse.UseVisualStyleBackColor = true;
-        btnBrowse.Click += Button1Click;
+        btnBrowse.Click += BrowseButtonClick;
         // 
         // textBoxImage
         // 
