@@ -9,13 +9,13 @@ public sealed partial class ConfigurationForm : System.Windows.Forms.Form
     /// </summary>
     private System.ComponentModel.IContainer components = null;
 
-    private System.Windows.Forms.Button cancelButton;
     private System.Windows.Forms.Button okButton;
+    private System.Windows.Forms.Button cancelButton;
     private System.Windows.Forms.GroupBox groupBoxDevice;
     private System.Windows.Forms.GroupBox groupBoxDisplay;
     private System.Windows.Forms.TextBox textBoxText;
-    private System.Windows.Forms.Label labelText;
     private System.Windows.Forms.Label labelBackColor;
+    private System.Windows.Forms.Label labelText;
     private System.Windows.Forms.LinkLabel linkLabelBackColor;
     private System.Windows.Forms.ColorDialog colorDialog1;
     private System.Windows.Forms.TextBox textBoxVisibleColor;
@@ -66,8 +66,8 @@ public sealed partial class ConfigurationForm : System.Windows.Forms.Form
     /// </summary>
     private void InitializeComponent()
     {
-        this.cancelButton = new System.Windows.Forms.Button();
         this.okButton = new System.Windows.Forms.Button();
+        this.cancelButton = new System.Windows.Forms.Button();
         this.groupBoxDevice = new System.Windows.Forms.GroupBox();
         this.radioButtonDisc = new System.Windows.Forms.RadioButton();
         this.radioButtonEU = new System.Windows.Forms.RadioButton();
@@ -82,8 +82,8 @@ public sealed partial class ConfigurationForm : System.Windows.Forms.Form
         this.labelHiddenColor = new System.Windows.Forms.Label();
         this.linkLabelBackColor = new System.Windows.Forms.LinkLabel();
         this.textBoxText = new System.Windows.Forms.TextBox();
-        this.labelText = new System.Windows.Forms.Label();
         this.labelBackColor = new System.Windows.Forms.Label();
+        this.labelText = new System.Windows.Forms.Label();
         this.colorDialog1 = new System.Windows.Forms.ColorDialog();
         this.groupBoxOverlays = new System.Windows.Forms.GroupBox();
         this.btnChooseFile2 = new System.Windows.Forms.Button();
@@ -94,29 +94,29 @@ public sealed partial class ConfigurationForm : System.Windows.Forms.Form
         this.groupBoxOverlays.SuspendLayout();
         this.SuspendLayout();
         // 
-        // cancelButton
-        // 
-        this.cancelButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-        this.cancelButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-        this.cancelButton.Location = new System.Drawing.Point(12, 357);
-        this.cancelButton.Name = "cancelButton";
-        this.cancelButton.Size = new System.Drawing.Size(79, 27);
-        this.cancelButton.TabIndex = 0;
-        this.cancelButton.Text = "OK";
-        this.cancelButton.UseVisualStyleBackColor = true;
-        this.cancelButton.Click += new System.EventHandler(OKButton_Clicked);
-        // 
         // okButton
         // 
-        this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-        this.okButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-        this.okButton.Location = new System.Drawing.Point(309, 356);
+        this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+        this.okButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+        this.okButton.Location = new System.Drawing.Point(12, 357);
         this.okButton.Name = "okButton";
-        this.okButton.Size = new System.Drawing.Size(81, 29);
-        this.okButton.TabIndex = 1;
-        this.okButton.Text = "Cancel";
+        this.okButton.Size = new System.Drawing.Size(79, 27);
+        this.okButton.TabIndex = 0;
+        this.okButton.Text = "OK";
         this.okButton.UseVisualStyleBackColor = true;
-        this.okButton.Click += new System.EventHandler(AppyButton_Clicked);
+        this.okButton.Click += new System.EventHandler(OKButton_Clicked);
+        // 
+        // cancelButton
+        // 
+        this.cancelButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+        this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+        this.cancelButton.Location = new System.Drawing.Point(309, 356);
+        this.cancelButton.Name = "cancelButton";
+        this.cancelButton.Size = new System.Drawing.Size(81, 29);
+        this.cancelButton.TabIndex = 1;
+        this.cancelButton.Text = "Cancel";
+        this.cancelButton.UseVisualStyleBackColor = true;
+        this.cancelButton.Click += new System.EventHandler(CancelButton_Clicked);
         // 
         // groupBoxDevice
         // 
@@ -203,8 +203,8 @@ public sealed partial class ConfigurationForm : System.Windows.Forms.Form
         this.groupBoxDisplay.Controls.Add(this.labelHiddenColor);
         this.groupBoxDisplay.Controls.Add(this.linkLabelBackColor);
         this.groupBoxDisplay.Controls.Add(this.textBoxText);
-        this.groupBoxDisplay.Controls.Add(this.labelText);
         this.groupBoxDisplay.Controls.Add(this.labelBackColor);
+        this.groupBoxDisplay.Controls.Add(this.labelText);
         this.groupBoxDisplay.ForeColor = System.Drawing.SystemColors.MenuText;
         this.groupBoxDisplay.Location = new System.Drawing.Point(12, 125);
         this.groupBoxDisplay.Name = "groupBoxDisplay";
@@ -272,25 +272,25 @@ public sealed partial class ConfigurationForm : System.Windows.Forms.Form
         this.textBoxText.TabIndex = 7;
         this.textBoxText.Text = "On";
         // 
-        // labelText
-        // 
-        this.labelText.AutoSize = true;
-        this.labelText.ForeColor = System.Drawing.SystemColors.MenuText;
-        this.labelText.Location = new System.Drawing.Point(15, 116);
-        this.labelText.Name = "labelText";
-        this.labelText.Size = new System.Drawing.Size(31, 13);
-        this.labelText.TabIndex = 6;
-        this.labelText.Text = "Back Color";
-        // 
         // labelBackColor
         // 
         this.labelBackColor.AutoSize = true;
         this.labelBackColor.ForeColor = System.Drawing.SystemColors.MenuText;
-        this.labelBackColor.Location = new System.Drawing.Point(15, 27);
+        this.labelBackColor.Location = new System.Drawing.Point(15, 116);
         this.labelBackColor.Name = "labelBackColor";
-        this.labelBackColor.Size = new System.Drawing.Size(63, 13);
-        this.labelBackColor.TabIndex = 5;
-        this.labelBackColor.Text = "Text";
+        this.labelBackColor.Size = new System.Drawing.Size(31, 13);
+        this.labelBackColor.TabIndex = 6;
+        this.labelBackColor.Text = "Back Color";
+        // 
+        // labelText
+        // 
+        this.labelText.AutoSize = true;
+        this.labelText.ForeColor = System.Drawing.SystemColors.MenuText;
+        this.labelText.Location = new System.Drawing.Point(15, 27);
+        this.labelText.Name = "labelText";
+        this.labelText.Size = new System.Drawing.Size(63, 13);
+        this.labelText.TabIndex = 5;
+        this.labelText.Text = "Text";
         // 
         // colorDialog1
         // 
@@ -336,17 +336,17 @@ public sealed partial class ConfigurationForm : System.Windows.Forms.Form
         // 
         // ConfigurationForm
         // 
-        this.AcceptButton = this.cancelButton;
+        this.AcceptButton = this.okButton;
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-        this.CancelButton = this.okButton;
+        this.CancelButton = this.cancelButton;
         this.ClientSize = new System.Drawing.Size(402, 398);
         this.ControlBox = false;
         this.Controls.Add(this.groupBoxOverlays);
         this.Controls.Add(this.groupBoxDisplay);
         this.Controls.Add(this.groupBoxDevice);
-        this.Controls.Add(this.okButton);
         this.Controls.Add(this.cancelButton);
+        this.Controls.Add(this.okButton);
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
         this.MaximizeBox = false;
         this.MinimizeBox = false;

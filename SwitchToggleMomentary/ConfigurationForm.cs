@@ -15,9 +15,9 @@ public sealed partial class ConfigurationForm : System.Windows.Forms.Form
     }
 
     /// <summary>
-    /// Apply Button Clicked.
+    /// Cancel Button Clicked.
     /// </summary>
-    private void AppyButton_Clicked(object sender, EventArgs e)
+    private void CancelButton_Clicked(object sender, EventArgs e)
     {
         // Closes without writing, so edits made since the form loaded are dropped.
         this.Close();

@@ -57,11 +57,11 @@ public sealed class SwitchIndicatorForm : Form
 	private System.ComponentModel.IContainer components;
 	private PerpetuumSoft.Instrumentation.Windows.Forms.IndicatorWidget instrumentWidget;
 	private System.Windows.Forms.ContextMenuStrip contextMenuStripControlBox;
-	private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemHelp;
+	private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSettings;
 	private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemLockPosition;
 	private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemShowBezel;
 	private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-	private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemOrder;
+	private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemResetZoom;
 	private System.Windows.Forms.ToolStripSeparator toolStripSeparatorExit;
 	private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemExit;
 	private System.Windows.Forms.Timer dataValueReadTimer;
@@ -388,8 +388,7 @@ public sealed class SwitchIndicatorForm : Form
 		// not locked from the command line.
 		instrumentWidget.ContextMenuStrip = null;
 
-		string name;
-		name = el.Name;
+		string name = el.Name;
 
         if ( ( String.Compare( name, "Text1" ) != 0) && (String.Compare( name, "Text2" ) != 0) && (String.Compare( name, "Text3" ) != 0) )
 		{
@@ -441,23 +440,23 @@ public sealed class SwitchIndicatorForm : Form
 		isDragging = false;
 	}
 
-	private void phasingTypeTrackingMenuStripItem_CheckBoxChanged( object sender, EventArgs e )
+	private void lockPositionMenuStripItem_Click( object sender, EventArgs e )
 	{
 		IniFiles.WriteInstrumentIni( "Instrument_Window_Location", "Lock", toolStripMenuItemLockPosition.Checked.ToString() );
 		lockInstrument = toolStripMenuItemLockPosition.Checked;
 	}
 
-	private void OnResetZoo( object sender, EventArgs e )
+	private void OnResetZoom( object sender, EventArgs e )
 	{
 		// Not saved here; the next deactivate or zoom change writes it.
 		zoomLevel = 1.0;
 		setZoom( zoomLevel );
 	}
 
-	private void orderMenuStripItem_CheckBoxChanged( object sender, EventArgs e )
+	private void lockPositionMenuStripItem_CheckedChanged( object sender, EventArgs e )
 	{
 		// Reset Zoom is unavailable while the position is locked.
-		toolStripMenuItemOrder.Enabled = !toolStripMenuItemLockPosition.Checked;
+		toolStripMenuItemResetZoom.Enabled = !toolStripMenuItemLockPosition.Checked;
 	}
 
 	private void OnMenuExit (object sender, EventArgs e)
@@ -489,7 +488,7 @@ public sealed class SwitchIndicatorForm : Form
 		updateBezelVisability();
 	}
 
-	private void OnWdigetMouseMove( object sender, MouseEventArgs e )
+	private void OnWidgetMouseMove( object sender, MouseEventArgs e )
 	{	
 		Element el = instrumentWidget.GetElementAt( e.X, e.Y );
 
@@ -504,11 +503,11 @@ public sealed class SwitchIndicatorForm : Form
 		}
 	}
 
-	private void OnShowHelp( object sender, System.EventArgs e )
+	private void OnShowSettings( object sender, System.EventArgs e )
 	{
-		ConfigurationForm instrControlBox = new ConfigurationForm();
-		instrControlBox.ShowDialog();
-		instrControlBox.Dispose();
+		ConfigurationForm settingsDialog = new ConfigurationForm();
+		settingsDialog.ShowDialog();
+		settingsDialog.Dispose();
 		
 		readIni();
 	}
@@ -549,7 +548,7 @@ public sealed class SwitchIndicatorForm : Form
 		isDragging = false;
 	}
 
-	private void setSliderLight( int target )
+	private void setSwitchPosition( int target )
 	{
 		// Shared-memory value 0 shows slider 1 (off), and 1 shows slider 2 (on). Any other value
 		// leaves the slider where it is.
@@ -573,7 +572,7 @@ public sealed class SwitchIndicatorForm : Form
 			// stored state cannot snap it mid-action.
 			if ( ( isDragging == false ) && ( switchDelayTimer.Enabled == false ) )
 			{
-				setSliderLight( Switches.getCurrentSwitchValue( dataPointName ) );
+				setSwitchPosition( Switches.getCurrentSwitchValue( dataPointName ) );
 			}
 
 			// adjust night or day
@@ -616,11 +615,11 @@ public sealed class SwitchIndicatorForm : Form
 		System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager( typeof( SwitchIndicatorForm ) );
 		this.instrumentWidget = new PerpetuumSoft.Instrumentation.Windows.Forms.IndicatorWidget();
 		this.contextMenuStripControlBox = new System.Windows.Forms.ContextMenuStrip( this.components );
-		this.toolStripMenuItemHelp = new System.Windows.Forms.ToolStripMenuItem();
+		this.toolStripMenuItemSettings = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolStripMenuItemLockPosition = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolStripMenuItemShowBezel = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-		this.toolStripMenuItemOrder = new System.Windows.Forms.ToolStripMenuItem();
+		this.toolStripMenuItemResetZoom = new System.Windows.Forms.ToolStripMenuItem();
 		this.toolStripSeparatorExit = new System.Windows.Forms.ToolStripSeparator();
 		this.toolStripMenuItemExit = new System.Windows.Forms.ToolStripMenuItem();
 		this.dataValueReadTimer = new System.Windows.Forms.Timer( this.components );
@@ -643,25 +642,25 @@ public sealed class SwitchIndicatorForm : Form
         this.instrumentWidget.ValueChanged += new System.EventHandler( this.changeState );
 		this.instrumentWidget.KeyDown += new System.Windows.Forms.KeyEventHandler( OnKeyUpDown );
 		this.instrumentWidget.MouseDown += new System.Windows.Forms.MouseEventHandler( this.OnWidgetMouseDown );
-		this.instrumentWidget.MouseMove += new System.Windows.Forms.MouseEventHandler( this.OnWdigetMouseMove );
+		this.instrumentWidget.MouseMove += new System.Windows.Forms.MouseEventHandler( this.OnWidgetMouseMove );
 		this.instrumentWidget.MouseUp += new System.Windows.Forms.MouseEventHandler( this.OnWidgetMouseUp );
 		this.contextMenuStripControlBox.Font = new System.Drawing.Font( "Microsoft Sans Serif", 9F );
 		this.contextMenuStripControlBox.Items.AddRange( new System.Windows.Forms.ToolStripItem[] {
-        this.toolStripMenuItemHelp,
+        this.toolStripMenuItemSettings,
         this.toolStripMenuItemLockPosition,
         this.toolStripMenuItemShowBezel,
         this.toolStripSeparator1,
-        this.toolStripMenuItemOrder,
+        this.toolStripMenuItemResetZoom,
         this.toolStripSeparatorExit,
         this.toolStripMenuItemExit} );
 		this.contextMenuStripControlBox.Name = "contextMenuStripControlBox";
 		this.contextMenuStripControlBox.Size = new System.Drawing.Size( 186, 148 );
-		this.toolStripMenuItemHelp.Image = (( System.Drawing.Image)( resources.GetObject( "toolStripMenuItemHelp.Image" ) ));
-		this.toolStripMenuItemHelp.Name = "toolStripMenuItemHelp";
-		this.toolStripMenuItemHelp.Size = new System.Drawing.Size( 185, 22 );
-		this.toolStripMenuItemHelp.Text = "Settings";
-		this.toolStripMenuItemHelp.ToolTipText = "Control";
-		this.toolStripMenuItemHelp.Click += new System.EventHandler( OnShowHelp );
+		this.toolStripMenuItemSettings.Image = (( System.Drawing.Image)( resources.GetObject( "toolStripMenuItemSettings.Image" ) ));
+		this.toolStripMenuItemSettings.Name = "toolStripMenuItemSettings";
+		this.toolStripMenuItemSettings.Size = new System.Drawing.Size( 185, 22 );
+		this.toolStripMenuItemSettings.Text = "Settings";
+		this.toolStripMenuItemSettings.ToolTipText = "Control";
+		this.toolStripMenuItemSettings.Click += new System.EventHandler( OnShowSettings );
 		this.toolStripMenuItemLockPosition.CheckOnClick = true;
 		this.toolStripMenuItemLockPosition.Image = (( System.Drawing.Image)( resources.GetObject( "toolStripMenuItemLockPosition.Image" ) ));
 		this.toolStripMenuItemLockPosition.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -669,8 +668,8 @@ public sealed class SwitchIndicatorForm : Form
 		this.toolStripMenuItemLockPosition.Size = new System.Drawing.Size( 185, 22 );
 		this.toolStripMenuItemLockPosition.Text = "Lock Position";
 		this.toolStripMenuItemLockPosition.ToolTipText = "Toggles stationary position";
-		this.toolStripMenuItemLockPosition.CheckedChanged += new System.EventHandler( this.orderMenuStripItem_CheckBoxChanged );
-        this.toolStripMenuItemLockPosition.Click += new System.EventHandler( this.phasingTypeTrackingMenuStripItem_CheckBoxChanged );
+		this.toolStripMenuItemLockPosition.CheckedChanged += new System.EventHandler( this.lockPositionMenuStripItem_CheckedChanged );
+        this.toolStripMenuItemLockPosition.Click += new System.EventHandler( this.lockPositionMenuStripItem_Click );
 		this.toolStripMenuItemShowBezel.CheckOnClick = true;
 		this.toolStripMenuItemShowBezel.Image = (( System.Drawing.Image)( resources.GetObject( "toolStripMenuItemShowBezel.Image" ) ));
 		this.toolStripMenuItemShowBezel.Name = "toolStripMenuItemShowBezel";
@@ -679,11 +678,11 @@ public sealed class SwitchIndicatorForm : Form
 		this.toolStripMenuItemShowBezel.Click += new System.EventHandler( this.bezelDisplay );
 		this.toolStripSeparator1.Name = "toolStripSeparator1";
 		this.toolStripSeparator1.Size = new System.Drawing.Size( 182, 6 );
-		this.toolStripMenuItemOrder.Image = (( System.Drawing.Image)( resources.GetObject( "toolStripMenuItemOrder.Image" ) ));
-		this.toolStripMenuItemOrder.Name = "toolStripMenuItemOrder";
-		this.toolStripMenuItemOrder.Size = new System.Drawing.Size( 185, 22 );
-		this.toolStripMenuItemOrder.Text = "Reset Zoom";
-		this.toolStripMenuItemOrder.Click += new System.EventHandler( this.OnResetZoo );
+		this.toolStripMenuItemResetZoom.Image = (( System.Drawing.Image)( resources.GetObject( "toolStripMenuItemResetZoom.Image" ) ));
+		this.toolStripMenuItemResetZoom.Name = "toolStripMenuItemResetZoom";
+		this.toolStripMenuItemResetZoom.Size = new System.Drawing.Size( 185, 22 );
+		this.toolStripMenuItemResetZoom.Text = "Reset Zoom";
+		this.toolStripMenuItemResetZoom.Click += new System.EventHandler( this.OnResetZoom );
 		this.toolStripSeparatorExit.Name = "toolStripSeparatorExit";
 		this.toolStripSeparatorExit.Size = new System.Drawing.Size( 182, 6 );
 		this.toolStripMenuItemExit.Image = (( System.Drawing.Image)( resources.GetObject( "toolStripMenuItemExit.Image" ) ));

@@ -102,7 +102,7 @@ public class SwitchToggleMomentaryTests
                 InstrumentSettings.valueReadInterval = 60000;
                 SwitchIndicatorForm form = Ui.Show(new SwitchIndicatorForm());
                 var widget = Ui.Widget(form);
-                ToolStripMenuItem settings = Ui.Menu(form, "toolStripMenuItemHelp");
+                ToolStripMenuItem settings = Ui.Menu(form, "toolStripMenuItemSettings");
 
                 Ui.OnDialog<ConfigurationForm>(dialog =>
                 {
@@ -111,7 +111,7 @@ public class SwitchToggleMomentaryTests
                     Ui.Find<RadioButton>(dialog, "radioButtonDisc").Checked = true;
                     Assert.Equal(Switches.getAllMomentaryHoldDataPoints(), points.DataSource);
                     Ui.Find<TextBox>(dialog, "textBoxText").Text = "NOT SAVED";
-                    Ui.Find<Button>(dialog, "okButton").PerformClick();
+                    Ui.Find<Button>(dialog, "cancelButton").PerformClick();
                 });
                 settings.PerformClick();
                 Assert.Null(IniFiles.ReadInstrumentIni("Text", "Title"));
@@ -120,7 +120,7 @@ public class SwitchToggleMomentaryTests
                 {
                     Ui.Find<ComboBox>(dialog, "comboBoxMomentaryParameter").SelectedItem = "WA_ENG_START_MOM";
                     Ui.Find<TextBox>(dialog, "textBoxText").Text = "ENGINE";
-                    Ui.Find<Button>(dialog, "cancelButton").PerformClick();
+                    Ui.Find<Button>(dialog, "okButton").PerformClick();
                 });
                 settings.PerformClick();
                 Assert.Equal("ENGINE", ((Label)widget.Instrument.GetObject("Text1")).Text);
@@ -132,7 +132,7 @@ public class SwitchToggleMomentaryTests
                     Assert.Equal("WA_ENG_START_MOM", Ui.Find<ComboBox>(dialog, "comboBoxMomentaryParameter").Text);
                     Ui.Find<RadioButton>(dialog, "radioButtonDisc").Checked = true;
                     Ui.Find<ComboBox>(dialog, "comboBoxMomentaryParameter").SelectedItem = "WA_FIRE_TEST_HOLD";
-                    Ui.Find<Button>(dialog, "cancelButton").PerformClick();
+                    Ui.Find<Button>(dialog, "okButton").PerformClick();
                 });
                 settings.PerformClick();
                 Ui.PressElement(widget, "Text1");
@@ -143,7 +143,7 @@ public class SwitchToggleMomentaryTests
                     Assert.True(Ui.Find<RadioButton>(dialog, "radioButtonDisc").Checked);
                     Assert.Equal("WA_FIRE_TEST_HOLD", Ui.Find<ComboBox>(dialog, "comboBoxMomentaryParameter").Text);
                     Assert.Equal("ENGINE", Ui.Find<TextBox>(dialog, "textBoxText").Text);
-                    Ui.Find<Button>(dialog, "okButton").PerformClick();
+                    Ui.Find<Button>(dialog, "cancelButton").PerformClick();
                 });
                 settings.PerformClick();
             });
@@ -164,7 +164,7 @@ public class SwitchToggleMomentaryTests
             Ui.Wheel(widget, 4 * 120);
             Assert.Equal(new Size(191, 118), form.Size);
             Assert.Equal(1.0375, double.Parse(IniFiles.ReadInstrumentIni("Instrument_Window_Zoom", "Zoom")), 6);
-            Ui.Menu(form, "toolStripMenuItemOrder").PerformClick();
+            Ui.Menu(form, "toolStripMenuItemResetZoom").PerformClick();
             Assert.Equal(new Size(184, 114), form.Size);
             Ui.Key(widget, Keys.Subtract);
             Assert.Equal(new Size(183, 113), form.Size);
@@ -173,7 +173,7 @@ public class SwitchToggleMomentaryTests
             Assert.NotNull(widget.ContextMenuStrip);
             Ui.Menu(form, "toolStripMenuItemLockPosition").PerformClick();
             Assert.Equal("True", IniFiles.ReadInstrumentIni("Instrument_Window_Location", "Lock"));
-            Assert.False(Ui.Menu(form, "toolStripMenuItemOrder").Enabled);
+            Assert.False(Ui.Menu(form, "toolStripMenuItemResetZoom").Enabled);
             Ui.Wheel(widget, 120);
             Assert.Equal(new Size(183, 113), form.Size);
 
@@ -223,8 +223,8 @@ public class SwitchToggleMomentaryTests
             Assert.Equal(PerpetuumSoft.Framework.Drawing.FontStyleMode.On, title.Font.Bold);
 
             IniFiles.WriteInstrumentIni("Text", null, null);
-            Ui.OnDialog<ConfigurationForm>(dialog => Ui.Find<Button>(dialog, "okButton").PerformClick());
-            Ui.Menu(form, "toolStripMenuItemHelp").PerformClick();
+            Ui.OnDialog<ConfigurationForm>(dialog => Ui.Find<Button>(dialog, "cancelButton").PerformClick());
+            Ui.Menu(form, "toolStripMenuItemSettings").PerformClick();
             Assert.Equal(new[] { "PWR SWITCH", "BACKUP", "BATTERY" }, new[] { title.Text, sub.Text, subSub.Text });
         });
     }
