@@ -38,7 +38,7 @@ public sealed class IndicatorForm : Form
 
     private Boolean locked = false;
     /// <summary>
-    /// True between a press on a flap position and the release. While set, sw_Tick leaves
+    /// True between a press on a flap position and the release. While set, pollTimer_Tick leaves
     /// sliderLeft alone so the poll does not snap it back before the simulator catches up.
     /// </summary>
     private Boolean MouseButtonDown = false;
@@ -67,7 +67,7 @@ public sealed class IndicatorForm : Form
     private System.Windows.Forms.ToolStripMenuItem resetZoomMenuItem;
     private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
     private System.Windows.Forms.ToolStripMenuItem exitToolsMenuItem;
-    private System.Windows.Forms.Timer sw;
+    private System.Windows.Forms.Timer pollTimer;
 
     public IndicatorForm()
     {                      
@@ -354,7 +354,8 @@ public sealed class IndicatorForm : Form
     }
 
     /// <summary>
-    /// Called from Load before the timer starts, because sw_Tick reads EnviroData on every tick.
+    /// Called from Load before the timer starts, because pollTimer_Tick reads EnviroData on every
+    /// tick.
     /// </summary>
     public void InitSwitch()
     {
@@ -390,8 +391,8 @@ public sealed class IndicatorForm : Form
         indicatorWidget.Value = indicatorWidget.Minimum;
 
         // Set the polling timer speed and start it up
-        sw.Interval = InstrumentSettings.valueReadInterval;
-        sw.Enabled = true;
+        pollTimer.Interval = InstrumentSettings.valueReadInterval;
+        pollTimer.Enabled = true;
     }
 
     private void indicatorWidget_MouseDown(object sender, MouseEventArgs e)
@@ -498,7 +499,7 @@ public sealed class IndicatorForm : Form
         UdpCommandSender.SendCommand(Switches.getSliderSendID(switchID) + " " + sliderLeft.Value.ToString());
     }
 
-    private void sw_Tick(object sender, System.EventArgs e)
+    private void pollTimer_Tick(object sender, System.EventArgs e)
     {
         // Model a seperate variable in memory directly.
         try { 
@@ -548,7 +549,7 @@ public sealed class IndicatorForm : Form
         this.resetZoomMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
         this.exitToolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.sw = new System.Windows.Forms.Timer(this.components);
+        this.pollTimer = new System.Windows.Forms.Timer(this.components);
         this.contextMenuStrip1.SuspendLayout();
         this.SuspendLayout();
         // 
@@ -643,9 +644,9 @@ public sealed class IndicatorForm : Form
         this.exitToolsMenuItem.ToolTipText = "Close the instrument";
         this.exitToolsMenuItem.Click += new System.EventHandler(this.exitToolsMenuItem_Click);
         // 
-        // sw
+        // pollTimer
         // 
-        this.sw.Tick += new System.EventHandler(this.sw_Tick);
+        this.pollTimer.Tick += new System.EventHandler(this.pollTimer_Tick);
         // 
         // IndicatorForm
         // 
