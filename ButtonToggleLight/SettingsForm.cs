@@ -159,17 +159,17 @@ public sealed class SettingsForm
         ReadAllSettings();
     }
 
-    private void SetButtonColor(global::System.Windows.Forms.LinkLabel controlName, string color)
+    private void SetButtonColor(global::System.Windows.Forms.LinkLabel linkLabel, string color)
     {
         // FromArgb on a parsed ARGB value gives an unnamed colour, so Name is its hex digits, e.g.
         // "ffff0000", not "Red".
         global::System.Drawing.Color tempColor = global::System.Drawing.Color.FromArgb(int.Parse(color));
-        controlName.Text = string.Format(State.TextCustomColor, tempColor.Name);
+        linkLabel.Text = string.Format(State.TextCustomColor, tempColor.Name);
         // All three link colours are set so the label shows the colour whether or not it has been
         // clicked.
-        controlName.VisitedLinkColor = tempColor;
-        controlName.ActiveLinkColor = tempColor;
-        controlName.LinkColor = tempColor;
+        linkLabel.VisitedLinkColor = tempColor;
+        linkLabel.ActiveLinkColor = tempColor;
+        linkLabel.LinkColor = tempColor;
     }
 
     private void HandleChooseColorClick(object sender, global::System.Windows.Forms.LinkLabelLinkClickedEventArgs e)

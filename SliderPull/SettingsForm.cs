@@ -11,8 +11,8 @@ public sealed class SettingsForm : Form
     private GroupBox grp_DataPoint;
     private GroupBox grp_Categories;
     private TextBox txt_Comment;
+    private Label lbl_Color;
     private Label lbl_Comment;
-    private Label lbl_DataPoint;
     private LinkLabel lnk_StrokeColor;
     private ColorDialog dlg_Color;
     private ComboBox cmb_DataPoint;
@@ -54,8 +54,8 @@ public sealed class SettingsForm : Form
         this.cmb_DataPoint = new System.Windows.Forms.ComboBox();
         this.grp_Categories = new System.Windows.Forms.GroupBox();
         this.txt_Comment = new System.Windows.Forms.TextBox();
+        this.lbl_Color = new System.Windows.Forms.Label();
         this.lbl_Comment = new System.Windows.Forms.Label();
-        this.lbl_DataPoint = new System.Windows.Forms.Label();
         this.lnk_StrokeColor = new System.Windows.Forms.LinkLabel();
         this.dlg_Color = new System.Windows.Forms.ColorDialog();
         this.uiSlider = new System.Windows.Forms.GroupBox();
@@ -132,8 +132,8 @@ public sealed class SettingsForm : Form
         this.grp_Categories.BackColor = System.Drawing.SystemColors.Control;
         this.grp_Categories.Controls.Add(this.lnk_StrokeColor);
         this.grp_Categories.Controls.Add(this.txt_Comment);
+        this.grp_Categories.Controls.Add(this.lbl_Color);
         this.grp_Categories.Controls.Add(this.lbl_Comment);
-        this.grp_Categories.Controls.Add(this.lbl_DataPoint);
         this.grp_Categories.ForeColor = System.Drawing.SystemColors.MenuText;
         this.grp_Categories.Location = new System.Drawing.Point(12, 71);
         this.grp_Categories.Name = "grp_Categories";
@@ -150,25 +150,25 @@ public sealed class SettingsForm : Form
         this.txt_Comment.TabIndex = 7;
         this.txt_Comment.Text = "SliderPull";
         // 
+        // lbl_Color
+        // 
+        this.lbl_Color.AutoSize = true;
+        this.lbl_Color.ForeColor = System.Drawing.SystemColors.MenuText;
+        this.lbl_Color.Location = new System.Drawing.Point(15, 54);
+        this.lbl_Color.Name = "lbl_Color";
+        this.lbl_Color.Size = new System.Drawing.Size(31, 13);
+        this.lbl_Color.TabIndex = 6;
+        this.lbl_Color.Text = "Color";
+        // 
         // lbl_Comment
         // 
         this.lbl_Comment.AutoSize = true;
         this.lbl_Comment.ForeColor = System.Drawing.SystemColors.MenuText;
-        this.lbl_Comment.Location = new System.Drawing.Point(15, 54);
+        this.lbl_Comment.Location = new System.Drawing.Point(15, 27);
         this.lbl_Comment.Name = "lbl_Comment";
-        this.lbl_Comment.Size = new System.Drawing.Size(31, 13);
-        this.lbl_Comment.TabIndex = 6;
-        this.lbl_Comment.Text = "Color";
-        // 
-        // lbl_DataPoint
-        // 
-        this.lbl_DataPoint.AutoSize = true;
-        this.lbl_DataPoint.ForeColor = System.Drawing.SystemColors.MenuText;
-        this.lbl_DataPoint.Location = new System.Drawing.Point(15, 27);
-        this.lbl_DataPoint.Name = "lbl_DataPoint";
-        this.lbl_DataPoint.Size = new System.Drawing.Size(63, 13);
-        this.lbl_DataPoint.TabIndex = 5;
-        this.lbl_DataPoint.Text = "Comment";
+        this.lbl_Comment.Size = new System.Drawing.Size(63, 13);
+        this.lbl_Comment.TabIndex = 5;
+        this.lbl_Comment.Text = "Comment";
         // 
         // lnk_StrokeColor
         // 
