@@ -15,21 +15,21 @@ internal sealed class ResourceStrings
 
 	internal static ResourceManager GetResourceManager()
 	{
-		if (ReferenceEquals(ResourceStrings.resourceMan, null))
+		if (ReferenceEquals(resourceMan, null))
 		{
 			ResourceManager resourceManager = new ResourceManager(ConfigStrings.cd(-1264701947), typeof(ResourceStrings).Assembly);
-			ResourceStrings.resourceMan = resourceManager;
+			resourceMan = resourceManager;
 		}
-		return ResourceStrings.resourceMan;
+		return resourceMan;
 	}
 
 	internal static CultureInfo GetCulture()
 	{
-		return ResourceStrings.resourceCulture;
+		return resourceCulture;
 	}
 
 	internal static void SetCulture(CultureInfo value)
 	{
-		ResourceStrings.resourceCulture = value;
+		resourceCulture = value;
 	}
 }

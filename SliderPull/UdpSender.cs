@@ -17,7 +17,7 @@ public sealed class UdpSender
     /// Built once from Address and Port at type initialisation. Changing either field later does
     /// not move this endpoint.
     /// </summary>
-    public static IPEndPoint EndPoint = new IPEndPoint(UdpSender.Address, UdpSender.Port);
+    public static IPEndPoint EndPoint = new IPEndPoint(Address, Port);
     /// <summary>
     /// Sends s as ASCII, so non-ASCII characters go out as '?'. Returns the number of bytes sent,
     /// or 0 if the send throws.
@@ -28,7 +28,7 @@ public sealed class UdpSender
         byte[] bytes = Encoding.ASCII.GetBytes(s);
         try
         {
-            sent = UdpSender.client.Send(bytes, bytes.Length, UdpSender.EndPoint);
+            sent = client.Send(bytes, bytes.Length, EndPoint);
         }
         catch (Exception)
         {
